@@ -21,14 +21,15 @@ public static class Program
         UICity city = window.GetComponent<UICity>();
         Console.WriteLine("open city: active={0} bound={1} multitouch={2}", window.activeSelf, city.BindRoot.Sources.Count, UIManager.Instance.UIRoot.GetComponentInChildren<UICamera>().allowMultiTouch);
 
-        UIBuilding camp = city.GetComponentsInChildren<UIBuilding>()[(int)BuildingType.MercenaryCamp];
-        city.UICenter.CenterOn(camp.transform);
+        UIBuilding composite = city.GetComponentsInChildren<UIBuilding>()[(int)BuildingType.CompositeHouse];
+        city.UICenter.CenterOn(composite.transform);
         Host.Frame(120);
-        Console.WriteLine("centre area {0}: selected building {1} area {2}, map at {3}", camp.AreaId, cityModel.CurrentSelect.BuildingId, cityModel.CurrentSelect.ArearId, city.ScrollViewMap.transform.localPosition);
+        Console.WriteLine("centre area {0}: selected building {1} area {2}, map at {3}", composite.AreaId, cityModel.CurrentSelect.BuildingId, cityModel.CurrentSelect.ArearId, city.ScrollViewMap.transform.localPosition);
 
         city.OpenCityBuildingUI();
-        GameObject house = UIManager.Instance.Windows[UIConfig.HatchingHouse];
-        Console.WriteLine("open its window: {0} active={1}", house.name, house.activeSelf);
+        GameObject compose = UIManager.Instance.Windows[UIConfig.ComposeUI];
+        Console.WriteLine("open its window: {0} active={1}, flag 528={2} 527={3}", compose.name, compose.activeSelf, PlayerDataManager.Instance.GetFlag(528), PlayerDataManager.Instance.GetFlag(527));
+        EventDispatcher.Instance.DispatchEvent(new Close_UI_Event(UIConfig.ComposeUI, true));
 
         city.OnBuildingIconClick();
         Host.Frame(120);
@@ -39,6 +40,7 @@ public static class Program
         city.OnGotoCityBtnClick();
         Console.WriteLine("enter city: in city={0}", CityManager.Instance.IsInCityScene());
 
+        city.CreatePet();
         Hatch();
 
         city.OnCloseBtnClick();
@@ -50,6 +52,7 @@ public static class Program
     static void Hatch()
     {
         GameObject house = UIManager.Instance.Windows[UIConfig.HatchingHouse];
+        Console.WriteLine("create pet: {0} active={1}", house.name, house.activeSelf);
         var model = (HatchingHouseDataModel)UIManager.Instance.GetController(UIConfig.HatchingHouse).GetDataModel(string.Empty);
         UIHatchingCell[] cells = house.GetComponentsInChildren<UIHatchingCell>();
         UIEggCell[] eggs = house.GetComponentsInChildren<UIEggCell>();

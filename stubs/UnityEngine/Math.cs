@@ -97,7 +97,8 @@ namespace UnityEngine
 
         public override string ToString()
         {
-            return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
+            // Adding 0 turns -0 into 0.
+            return string.Format("({0:F1}, {1:F1}, {2:F1})", x + 0f, y + 0f, z + 0f);
         }
     }
 
