@@ -112,7 +112,11 @@ public static class Prefabs
             cell.egg2 = Egg(eggs, "Egg2", 1f);
         }
         for (int i = 0; i < 2; i++)
-            Child(window, "Egg" + i, i * 100f, -200f).AddComponent<UIEggCell>().gameObject.AddComponent<ListItemLogic>().Index = i;
+        {
+            GameObject egg = Child(window, "Egg" + i, i * 100f, -200f);
+            egg.AddComponent<UIEggCell>();
+            egg.AddComponent<ListItemLogic>().Index = i;
+        }
         return window;
     }
 

@@ -74,8 +74,10 @@ public class UICenterOnChild : MonoBehaviour
         float best = float.MaxValue;
         foreach (Transform child in transform.mChildren)
         {
+            if (!child.gameObject.activeInHierarchy)
+                continue;
             float distance = (panel.InverseTransformPoint(child.position) + panel.localPosition).sqrMagnitude;
-            if (child.gameObject.activeInHierarchy && distance < best)
+            if (distance < best)
             {
                 best = distance;
                 nearest = child;
