@@ -32,7 +32,7 @@ public class UICity : WindowBase
     public TweenAlpha RefreshTween;            //刷新按例
     public UILabel AreanCd;                     //擂台冷却
     private UIBuilding[] BuildingList;
-    private Vector3 OrigionalPos;               //缓存原始地图位置
+    private Vector3 OriginalPos;                //缓存原始地图位置
     public UIDragScrollView MapDrag;
 
     public List<GuideFlagPos> GuideFlagPosList = new List<GuideFlagPos>();     //引导要显示的地图位置
@@ -79,7 +79,7 @@ public class UICity : WindowBase
             UICenter.onCenter = OnSelectInBuildingList;
 
             BuildingList = gameObject.GetComponentsInChildren<UIBuilding>();
-            OrigionalPos = ScrollViewMap.transform.localPosition;
+            OriginalPos = ScrollViewMap.transform.localPosition;
             // Single-finger input on the map while the city is up. OnDisable turns multitouch back
             // on.
             SetAllowMultitouch(false);
@@ -135,14 +135,14 @@ public class UICity : WindowBase
     /// the future and hides the AreanCd object once it has passed. The hidden object is AreanCd,
     /// which may not be the label passed in.
     /// </summary>
-    public void OnFormatAreanCd(UILabel lable)
+    public void OnFormatAreanCd(UILabel label)
     {
-        if ( lable == null )
+        if ( label == null )
         {
             return;
         }
         
-        TimerLogic tl = lable.GetComponent<TimerLogic>();
+        TimerLogic tl = label.GetComponent<TimerLogic>();
         if ( tl == null)
         {
             return;
@@ -156,7 +156,7 @@ public class UICity : WindowBase
                 AreanCd.gameObject.SetActive(true);
             }
             String s = GameUtils.GetTimeDiffString(t);
-            lable.text = s;
+            label.text = s;
         }
         else
         {
@@ -168,14 +168,14 @@ public class UICity : WindowBase
     /// Label formatter for the wish cooldown. Once the target time has passed it shows dictionary
     /// text 270215 instead of a countdown; the label is never hidden.
     /// </summary>
-    public void OnFormatWishCd(UILabel lable)
+    public void OnFormatWishCd(UILabel label)
     {
-        if (lable == null)
+        if (label == null)
         {
             return;
         }
 
-        TimerLogic tl = lable.GetComponent<TimerLogic>();
+        TimerLogic tl = label.GetComponent<TimerLogic>();
         if (tl == null)
         {
             return;
@@ -192,7 +192,7 @@ public class UICity : WindowBase
             s = GameUtils.GetDictionaryText(270215);
         }
 
-        lable.text = s;
+        label.text = s;
     }
 
     void OnEnable()
@@ -246,9 +246,9 @@ public class UICity : WindowBase
             // Vector3.zero is read as "start position not cached yet". This holds when OnEnable
             // runs before Start on first show, and it also means a map that really starts at the
             // origin is never sprung back.
-            if (!find && OrigionalPos != Vector3.zero)
+            if (!find && OriginalPos != Vector3.zero)
             {
-                SpringPanel.Begin(ScrollViewMap.gameObject, OrigionalPos, 6f);
+                SpringPanel.Begin(ScrollViewMap.gameObject, OriginalPos, 6f);
             }
 
             if (null != LevelupEffect)
@@ -512,11 +512,11 @@ public class UICity : WindowBase
                     // sends 527 as the second array to SetFlagNet.
                     if (!PlayerDataManager.Instance.GetFlag(528))
                     {
-                        Int32Array ia1 = new Int32Array();
-                        ia1.Items.Add(528);
-                        Int32Array ia2 = new Int32Array();
-                        ia2.Items.Add(527);
-                        PlayerDataManager.Instance.SetFlagNet(ia1, ia2);
+                        Int32Array trueFlags = new Int32Array();
+                        trueFlags.Items.Add(528);
+                        Int32Array falseFlags = new Int32Array();
+                        falseFlags.Items.Add(527);
+                        PlayerDataManager.Instance.SetFlagNet(trueFlags, falseFlags);
                     }
                 }
                 break;
@@ -666,12 +666,12 @@ public class UICity : WindowBase
             return;
 
         UIBuilding[] buildings = GetComponentsInChildren<UIBuilding>();
-        foreach ( var buidingItem in buildings )
+        foreach ( var buildingItem in buildings )
         {
             // Inactive buildings are skipped so the effect never plays at a hidden spot.
-            if ( castEvt.AreaId == buidingItem.AreaId && buidingItem.gameObject.activeSelf  )
+            if ( castEvt.AreaId == buildingItem.AreaId && buildingItem.gameObject.activeSelf  )
             {
-                Vector3 worldPos = buidingItem.BuildingIcon.transform.position;
+                Vector3 worldPos = buildingItem.BuildingIcon.transform.position;
                 LevelupEffect.SetActive(true);
                 LevelupEffect.transform.position = worldPos;
 
@@ -684,7 +684,7 @@ public class UICity : WindowBase
                     p.Play();
                 }
 
-                ExpFlyObj.transform.position = buidingItem.NoticeStatus.transform.position;
+                ExpFlyObj.transform.position = buildingItem.NoticeStatus.transform.position;
 
                 GameObject iconobj = Instantiate(MyPrefab) as GameObject;
                 
@@ -705,9 +705,9 @@ public class UICity : WindowBase
         CityGetResAnim evt = ievent as CityGetResAnim;
 
         UIBuilding[] buildings = GetComponentsInChildren<UIBuilding>();
-        foreach (var buidingItem in buildings)
+        foreach (var buildingItem in buildings)
         {
-            if ( evt.AreaId == buidingItem.AreaId && buidingItem.gameObject.activeSelf )
+            if ( evt.AreaId == buildingItem.AreaId && buildingItem.gameObject.activeSelf )
             {
                 Transform trans = null;
                 // Only items 8 and 9 have targets. For any other id with Type 0, trans stays null.
@@ -720,7 +720,7 @@ public class UICity : WindowBase
                     trans = TieObj.transform;
                 }
 
-                ExpFlyObj.transform.position = buidingItem.NoticeStatus.transform.position;
+                ExpFlyObj.transform.position = buildingItem.NoticeStatus.transform.position;
 
                 flyDelay = (flyDelay == 0f) ? 0.4f : 0f;
 
