@@ -155,8 +155,7 @@ public class UICity : WindowBase
             {
                 AreanCd.gameObject.SetActive(true);
             }
-            String s = GameUtils.GetTimeDiffString(t);
-            label.text = s;
+            label.text = GameUtils.GetTimeDiffString(t);
         }
         else
         {
@@ -199,15 +198,12 @@ public class UICity : WindowBase
     {
         try
         {
-            IControllerBase ctrl = UIManager.Instance.GetController(UIConfig.CityUI);
-            DataModel = ctrl.GetDataModel(string.Empty) as CityDataModel;
+            DataModel = UIManager.Instance.GetController(UIConfig.CityUI).GetDataModel(string.Empty) as CityDataModel;
 
             BindRoot.SetBindDataSource(PlayerDataManager.Instance.PlayerDataModel.Bags.Resources);
             BindRoot.SetBindDataSource(DataModel);
             BindRoot.SetBindDataSource(UIManager.Instance.GetController(UIConfig.AreanaUI).GetDataModel("Arena"));
-
-            IControllerBase shareCtlr = UIManager.Instance.GetController(UIConfig.ShareFrame);
-            BindRoot.SetBindDataSource(shareCtlr.GetDataModel(string.Empty));
+            BindRoot.SetBindDataSource(UIManager.Instance.GetController(UIConfig.ShareFrame).GetDataModel(string.Empty));
 
             // Snaps the info board and mask tweens to their start values without playing them, so
             // the window always opens with both closed.
@@ -312,15 +308,14 @@ public class UICity : WindowBase
 
     void OnSelectInBuildingList(GameObject centeredObject)
     {
-        GameObject go = centeredObject;
-        if (null == go)
+        if (null == centeredObject)
         {
             return;
         }
 
         // Assumes every centered child carries a ListItemLogic whose Item is a
         // BuildingInfoDataModel. If not, model is null and the next line throws.
-        BuildingInfoDataModel model = go.GetComponent<ListItemLogic>().Item as BuildingInfoDataModel;
+        BuildingInfoDataModel model = centeredObject.GetComponent<ListItemLogic>().Item as BuildingInfoDataModel;
 
         EventSystem.EventDispatcher.Instance.DispatchEvent(new EventSystem.UIEvent_CitySelectBuilding(model.BuildingId));
     }
