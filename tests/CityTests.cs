@@ -61,7 +61,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C1_OpeningBindsTheModelsListensAndTurnsMultitouchOff()
+    public void OpeningBindsTheModelsListensAndTurnsMultitouchOff()
     {
         UICity city = OpenCity();
         object[] bound = { PlayerDataManager.Instance.PlayerDataModel.Bags.Resources, Model, UIManager.Instance.GetController(UIConfig.AreanaUI).GetDataModel("Arena"), UIManager.Instance.GetController(UIConfig.ShareFrame).GetDataModel(string.Empty) };
@@ -71,11 +71,12 @@ public class CityTests
         Assert.Single(Support.Caught<UIEvent_CitySelectBuilding>(UIEvent_CitySelectBuilding.EVENT_TYPE, () => EventDispatcher.Instance.DispatchEvent(new UI_RefreshConstructionListEvent())));
         EventDispatcher.Instance.DispatchEvent(new CityBuildingLevelupEvent { AreaId = 1 });
         Assert.True(city.LevelupEffect.activeSelf);
+        Host.Frame(40); // the home-exp icon lands, so no other test sees it flying
         Support.Close(UIConfig.CityUI);
     }
 
     [Fact]
-    public void C1_OpeningSpringsToTheFirstMatchingGuidePositionElseBackToTheStart()
+    public void OpeningSpringsToTheFirstMatchingGuidePositionElseBackToTheStart()
     {
         OpenCity();
         Support.Close(UIConfig.CityUI);
@@ -94,7 +95,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C2_CloseButtonDeactivatesTheWindowAndUndoesTheOpening()
+    public void CloseButtonDeactivatesTheWindowAndUndoesTheOpening()
     {
         UICity city = OpenCity();
         TweenAlpha mask = Mask(city);
@@ -117,7 +118,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C3_MapDragIsOffWhileGuidingAndTimersTickEveryThirtyFrames()
+    public void MapDragIsOffWhileGuidingAndTimersTickEveryThirtyFrames()
     {
         UICity city = OpenCity();
         GuideManager.Instance.CurrentStep = 3;
@@ -131,7 +132,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C4_ArenaCooldownCountsDownThenHides()
+    public void ArenaCooldownCountsDownThenHides()
     {
         UICity city = OpenCity();
         TimerLogic timer = city.AreanCd.GetComponent<TimerLogic>();
@@ -147,7 +148,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C5_WishCooldownCountsDownThenShowsTheDictionaryText()
+    public void WishCooldownCountsDownThenShowsTheDictionaryText()
     {
         UICity city = OpenCity();
         GameObject wish = Prefabs.Child(city.gameObject, "Wish");
@@ -174,7 +175,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C6_CentringABuildingSelectsIt()
+    public void CentringABuildingSelectsIt()
     {
         UICity city = OpenCity();
         city.UICenter.CenterOn(Building(city, 2).transform);
@@ -186,7 +187,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C7_FocusCentresOnTheChildOrSpringsTheClippedMapWithinItsRange()
+    public void FocusCentresOnTheChildOrSpringsTheClippedMapWithinItsRange()
     {
         UICity city = OpenCity();
         Vector3 before = MapPosition(city);
@@ -208,7 +209,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C8_C9_UnselectPlaysTheBoardAndMaskBackOnceAndClearsTheSelection()
+    public void UnselectPlaysTheBoardAndMaskBackOnceAndClearsTheSelection()
     {
         UICity city = OpenCity();
         TweenPosition board = city.GetComponentInChildren<TweenPosition>();
@@ -236,7 +237,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C10_GotoCityEntersThenLeavesThroughTheServer()
+    public void GotoCityEntersThenLeavesThroughTheServer()
     {
         UICity city = OpenCity();
         bool inCity = false;
@@ -253,7 +254,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C11_FilterBitsKeepTheOthersAndThePetListScrollsToTheTopAtFrameEnd()
+    public void FilterBitsKeepTheOthersAndThePetListScrollsToTheTopAtFrameEnd()
     {
         UICity city = OpenCity();
         PetListFilter.FilterType = (PetListFileterType)5;
@@ -270,7 +271,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C12_CreatePetOpensTheFirstMercenaryCampsHatchingHouse()
+    public void CreatePetOpensTheFirstMercenaryCampsHatchingHouse()
     {
         UICity city = OpenCity();
         city.CreatePet();
@@ -289,7 +290,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C13_EmployAndFireSendTheShownPet()
+    public void EmployAndFireSendTheShownPet()
     {
         UICity city = OpenCity();
         Model.PetDetailData.PetId = 42;
@@ -303,7 +304,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C14_EveryBuildingOpensItsWindowAndTheCompositeHouseSetsItsFlagOnce()
+    public void EveryBuildingOpensItsWindowAndTheCompositeHouseSetsItsFlagOnce()
     {
         UICity city = OpenCity();
         UIConfig[] windows = { UIConfig.PetFrameUI, UIConfig.FarmUI, UIConfig.AreanaUI, UIConfig.ComposeUI, UIConfig.HatchingHouse, UIConfig.WishingUI, UIConfig.AstrologyUI, UIConfig.SailingUI, UIConfig.SmithyUI, UIConfig.TradingUI, UIConfig.BattleUI };
@@ -331,7 +332,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C15_CollectResourceForTheSelectedAreaAndTheChoosePetList()
+    public void CollectResourceForTheSelectedAreaAndTheChoosePetList()
     {
         UICity city = OpenCity();
         Select(104);
@@ -344,7 +345,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C16_BuildingIconCentresTheFirstUpgradingOrNewBuilding()
+    public void BuildingIconCentresTheFirstUpgradingOrNewBuilding()
     {
         UICity city = OpenCity();
         city.OnBuildingIconClick();
@@ -360,7 +361,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C17_AConstructionListRefreshRecentersOnTheNearestBuilding()
+    public void AConstructionListRefreshRecentersOnTheNearestBuilding()
     {
         UICity city = OpenCity();
         city.ScrollViewMap.transform.localPosition = new Vector3(-290f, -95f, 0f);
@@ -370,7 +371,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C18_LevelUpShowsTheEffectAndFliesHomeExpThatIsDestroyedOnLanding()
+    public void LevelUpShowsTheEffectAndFliesHomeExpThatIsDestroyedOnLanding()
     {
         UICity city = OpenCity();
         UIBuilding farm = Building(city, 2);
@@ -394,7 +395,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C19_CollectedResourcesFlyToTheirIconsWithAlternatingDelay()
+    public void CollectedResourcesFlyToTheirIconsWithAlternatingDelay()
     {
         UICity city = OpenCity();
         EventDispatcher.Instance.DispatchEvent(new CityGetResAnim { AreaId = 2, ItemId = 8, Type = 0, Count = 5 });
@@ -416,7 +417,7 @@ public class CityTests
     }
 
     [Fact]
-    public void C20_CloseSkillsClearsTheSkillsPanelFlag()
+    public void CloseSkillsClearsTheSkillsPanelFlag()
     {
         UICity city = OpenCity();
         EventDispatcher.Instance.DispatchEvent(new UIEvent_SeeSkills(null, true));

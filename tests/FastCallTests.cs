@@ -15,7 +15,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F1_EveryNumberReachesItsStubAndAnUnknownOneFails()
+    public void EveryNumberReachesItsStubAndAnUnknownOneFails()
     {
         int[] statics = { 2427, 2446, 2449, 2452 };
         for (int id = 2422; id <= 2647; id++)
@@ -35,7 +35,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F2_DeviceBarStoresNetworkBatteryAndPing()
+    public void DeviceBarStoresNetworkBatteryAndPing()
     {
         var device = new DeviceInfoDataModel();
         Call(2447, device, Call(2446, null));
@@ -50,7 +50,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F3_RadarMapReadsTransferPointsTargetsCharactersAndAngles()
+    public void RadarMapReadsTransferPointsTargetsCharactersAndAngles()
     {
         object transfer = Call(2428, null, 1);
         Assert.Equal(new object[] { 3, 120.5f, 86f }, new[] { Call(2429, transfer), Call(2430, transfer), Call(2431, transfer) });
@@ -75,7 +75,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F4_DamageRankingListsBigValuesMaxAndFormat()
+    public void DamageRankingListsBigValuesMaxAndFormat()
     {
         var damage = new DamageList { NpcMaxHp = 200000 };
         damage.Data.Add(new DamageUnit { Rank = 1, Damage = 123456, Name = "A" });
@@ -89,7 +89,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F5_MedalAndOperationListRowsFeedTheirModels()
+    public void MedalAndOperationListRowsFeedTheirModels()
     {
         var medal = new MedalInfoDataModel();
         object row = Call(2577, null, 2);
@@ -108,7 +108,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F6_SceneKindFeedsTheMainUiModel()
+    public void SceneKindFeedsTheMainUiModel()
     {
         var main = new MainUIDataModel();
         var dungeon = new SceneRecord { Type = 2, FubenId = 4 };
@@ -121,7 +121,7 @@ public class FastCallTests
     }
 
     [Fact]
-    public void F7_QuickRepairGoesToTheServerAndTheTargetResets()
+    public void QuickRepairGoesToTheServerAndTheTargetResets()
     {
         Assert.Equal(new[] { "server: QuickRepair" }, Support.Requests(() => Call(2427, null)));
         PlayerDataManager.Instance.SelectTargetData.CharacterBase.CharacterId = 9;

@@ -29,7 +29,7 @@ public class HatchingTests
     }
 
     [Fact]
-    public void H1_TheSelectedSlotOpensAndTheOthersCloseOnceTheirReverseEnds()
+    public void TheSelectedSlotOpensAndTheOthersCloseOnceTheirReverseEnds()
     {
         UIHatchingCell[] cells = OpenHouse();
         EventDispatcher.Instance.DispatchEvent(new UIEvent_SelectHatchingCell(1));
@@ -55,7 +55,7 @@ public class HatchingTests
     }
 
     [Fact]
-    public void H2_SlotButtonsSelectAndSendTheirOperationForTheSlot()
+    public void SlotButtonsSelectAndSendTheirOperationForTheSlot()
     {
         UIHatchingCell[] cells = OpenHouse();
         cells[2].OnClickAddEgg();
@@ -77,7 +77,7 @@ public class HatchingTests
     }
 
     [Fact]
-    public void H3_CloseEggListAndClickAwayDeselectEverySlot()
+    public void CloseEggListAndClickAwayDeselectEverySlot()
     {
         UIHatchingCell[] cells = OpenHouse();
         foreach (Action<UIHatchingCell> deselect in new Action<UIHatchingCell>[] { c => c.CloseEggList(), c => c.OnClick() })
@@ -94,7 +94,7 @@ public class HatchingTests
     }
 
     [Fact]
-    public void H4_ToggledEggIsTheOneTheNextHatchSends()
+    public void ToggledEggIsTheOneTheNextHatchSends()
     {
         UIHatchingCell[] cells = OpenHouse();
         UIEggCell[] eggs = cells[0].transform.root.GetComponentsInChildren<UIEggCell>();
